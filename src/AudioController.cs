@@ -168,22 +168,22 @@ public class AudioController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// "book" and "bush" draw 1 or 2, and "water" draws 1 to 3, because the upper bound is
-	/// exclusive. The number is appended to the move name, giving for example "waterMove3". Any
+	/// "book" and "bush" draw 1 to 3, and "water" draws 1 to 4; the upper bound is exclusive, so
+	/// each is one past the last move sound. The number is appended to the move name, giving for example "waterMove3". Any
 	/// other enemy name plays nothing.
 	/// </summary>
 	public void  enemyWalk (String enemy){
 		int t = default(int);
 		if (RuntimeServices.EqualityOperator(enemy, "book")){
-			t = UnityEngine.Random.Range(1, 3);
+			t = UnityEngine.Random.Range(1, 4);
 			playEnemySFX((("bookMove") + t));
 		}
 		else if (RuntimeServices.EqualityOperator(enemy, "bush")){
-			t = UnityEngine.Random.Range(1, 3);
+			t = UnityEngine.Random.Range(1, 4);
 			playEnemySFX((("bushMove") + t));
 		}
 		else if (RuntimeServices.EqualityOperator(enemy, "water")){
-			t = UnityEngine.Random.Range(1, 4);
+			t = UnityEngine.Random.Range(1, 5);
 			playEnemySFX((("waterMove") + t));
 		}
 	}
@@ -228,7 +228,7 @@ public class AudioController : MonoBehaviour
 	public void  playEnemySFX (String sound){
 		if (sourceEnemySFX != null){
 			if (sourceEnemySFX.isPlaying){
-				sourcePlayerSFX.Stop();
+				sourceEnemySFX.Stop();
 			}
 			if (currRoom == Room.redRoom){
 				var t = sound;

@@ -70,8 +70,8 @@ public class PlayerRelated : MonoBehaviour
 	public virtual void playerHealthDown(int amount)
 	{
 		this.curHealth -= amount;
-		// Game over fires only when health lands exactly on zero.
-		if (this.curHealth == 0)
+		// Game over fires when health reaches zero or below.
+		if (this.curHealth <= 0)
 		{
 			this.gameOver();
 		}

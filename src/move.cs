@@ -168,10 +168,9 @@ public class move : MonoBehaviour
 		if(state.Triggers.Right < .5f)
 			sprintEnergyTimer = 1f;
 		
-		// The wave checks its unlock switch and the resting collider. The energy test here is not
-		// made.
+		// The wave checks its unlock switch, the resting collider and the energy.
 		if(state.Triggers.Left > .5f && !buttonLTPressed)
-			if(attackCollider.transform.localPosition.x == handx)
+			if(attackCollider.transform.localPosition.x == handx && playerHealth.curEnergy > 0)
 			{
 				Debug.Log(playerHealth.blueSwitch);
 				if(playerHealth.blueSwitch == ii)
