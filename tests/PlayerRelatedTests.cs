@@ -1,4 +1,3 @@
-using Host;
 using UnityEngine;
 using Xunit;
 

@@ -52,8 +52,8 @@ namespace UnityEngine
 
 		public static void Step()
 		{
-			foreach (MonoBehaviour behaviour in Behaviours())
-				if (!behaviour.started && behaviour.alive)
+			foreach (MonoBehaviour behaviour in Live<MonoBehaviour>())
+				if (!behaviour.started)
 				{
 					behaviour.started = true;
 					Call(behaviour, "Start");
@@ -81,14 +81,9 @@ namespace UnityEngine
 			return objects.Where(o => o.live).SelectMany(o => o.components.OfType<T>()).Where(c => !c.removed).ToList();
 		}
 
-		static List<MonoBehaviour> Behaviours()
-		{
-			return Live<MonoBehaviour>().ToList();
-		}
-
 		static void Broadcast(string message)
 		{
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in Live<MonoBehaviour>())
 				if (behaviour.started)
 					Call(behaviour, message);
 		}
