@@ -101,7 +101,10 @@ namespace Host
 			Trigger("triHubtoGarden", -20);
 			Trigger("triHubtoBlue", 75);
 			Enemy("RedWizard", enemyTyp.redWiz, 45);
+			Enemy("BookBat", enemyTyp.bookBat, 65);
 			Enemy("Bush", enemyTyp.bush, -45);
+			Enemy("YellowWizard", enemyTyp.yellowWiz, -100);
+			Enemy("BlueWizard", enemyTyp.blueWiz, 110);
 			Thing("Flytrap", -60, 0).AddComponent<Animator>().gameObject.AddComponent<animatonFlytrap>();
 			Platform<PlatEnRed>("PlatRed", 10);
 			Platform<PlatEnBlue>("PlatBlue", 60);

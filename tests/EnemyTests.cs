@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -50,6 +51,37 @@ public class EnemyTests
 		Game.PutPlayerAt(GameObject.Find("Bush").transform.position.x + 3);
 		Game.Play("150");
 		Assert.Same(sound.enemyYellowList[0], Game.Get<AudioSource>("EnemySource").clip);
+	}
+
+	[Fact]
+	public void OtherKindsAttackEachTheirOwnWayAndPutTheColliderBack()
+	{
+		Game.Level();
+		Game.Play("150");
+		Assert.Equal(7f, Attack("YellowWizard", "Fireball(Clone)", attack => attack.localPosition.x));
+		Assert.Equal(2f, Attack("BlueWizard", "Tide(Clone)", attack => attack.localScale.y));
+		Assert.Equal(6f, Attack("BookBat", null, attack => attack.localScale.x));
+	}
+
+	// Stands the player in the enemy's attack range through one attack; checks that the clone was
+	// thrown and that the attack collider ends as it began, and gives the most the measure reached.
+	static float Attack(string enemy, string clone, Func<Transform, float> measure)
+	{
+		Transform attack = GameObject.Find(enemy + "Attack").transform;
+		Game.PutPlayerAt(attack.position.x - 4.5f);
+		bool thrown = clone == null;
+		float most = measure(attack);
+		for (int i = 0; i < 120; i++)
+		{
+			Game.Play("");
+			thrown |= clone != null && GameObject.Find(clone) != null;
+			most = Math.Max(most, measure(attack));
+		}
+		Assert.True(thrown);
+		Assert.Equal(0f, attack.localPosition.x);
+		Assert.Equal(1f, attack.localScale.x);
+		Assert.Equal(1f, attack.localScale.y);
+		return most;
 	}
 
 	[Fact]
