@@ -62,6 +62,8 @@ public class AudioController : MonoBehaviour
 		if (sourceEX.isPlaying && sourceEX != null){
 			sourceEX.Stop();
 		}
+		// Only the blue and yellow rooms set an ambient clip; every other room has none.
+		sourceEX.audio.clip = null;
 		var t = currRoom;
 		if (t == (Room.redRoom)) {
 			sourceBG.audio.clip = roomBGList[0];
@@ -293,7 +295,7 @@ public class AudioController : MonoBehaviour
 	public void  playPlayerSFX (String sound){
 		currSFX = sound;
 		if (sourcePlayerSFX.isPlaying){
-			if (!RuntimeServices.EqualityOperator(sound, "walk1") || !RuntimeServices.EqualityOperator(sound, "walk2") || !RuntimeServices.EqualityOperator(sound, "walk3") || !RuntimeServices.EqualityOperator(sound, "waterwalk1") || !RuntimeServices.EqualityOperator(sound, "waterwalk2") || !RuntimeServices.EqualityOperator(sound, "waterwalk3")){
+			if (!RuntimeServices.EqualityOperator(sound, "walk1") && !RuntimeServices.EqualityOperator(sound, "walk2") && !RuntimeServices.EqualityOperator(sound, "walk3") && !RuntimeServices.EqualityOperator(sound, "waterwalk1") && !RuntimeServices.EqualityOperator(sound, "waterwalk2") && !RuntimeServices.EqualityOperator(sound, "waterwalk3")){
 				sourcePlayerSFX.Stop();
 			}
 		}

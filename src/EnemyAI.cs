@@ -74,6 +74,7 @@ public class EnemyAI : MonoBehaviour {
 		public GameObject goHadoken;
 		public GameObject goTide;
 		public GameObject goPunch;
+		private GameObject goTemp;//the attack object now out, destroyed with the enemy
 
 		//TempStuff
 		public float jumpspeed = 5;
@@ -176,11 +177,12 @@ public class EnemyAI : MonoBehaviour {
 		//performs actions once engaged, attacking, etc.
 		public virtual void updEngage(){
 				// attack only starts a coroutine and returns, so attacking is already false again
-				// here and the isAttacking flag is true just within this frame.
+				// here. isAttacking is cleared at the start of the next engaged frame, so the
+				// animator sees it true for the frame the attack starts.
+				anim.SetBool("isAttacking", false);
 				if(playerInRange(attackRange) && currAttackCD >= attackCD && !attacking){
 						anim.SetBool("isAttacking", true);
 						attack ();
-						anim.SetBool("isAttacking", false);
 
 				}
 				else if(!playerInRange(stopRange))
@@ -279,7 +281,7 @@ public class EnemyAI : MonoBehaviour {
 		public virtual IEnumerator extendedPunch(){
 				// Windup before the punch object appears; the enemy keeps moving meanwhile.
 				yield return new WaitForSeconds (1.3f);
-				GameObject goTemp = (GameObject)Instantiate(goPunch,attackCollider.transform.position,Quaternion.identity);
+				goTemp = (GameObject)Instantiate(goPunch,attackCollider.transform.position,Quaternion.identity);
 				// Mirrors the spawned object when the enemy faces left so it points the same way.
 				if(transform.localScale.x == -x){ goTemp.transform.localScale = new Vector3(-x, goTemp.transform.localScale.y, goTemp.transform.localScale.z);}
 				attackCollider.transform.localPosition = new Vector3(attackCollider.transform.localPosition.x+1, attackCollider.transform.localPosition.y, attackCollider.transform.localPosition.z);
@@ -320,7 +322,7 @@ public class EnemyAI : MonoBehaviour {
 		public virtual IEnumerator Hadoken(){
 				// Shares the windup length with the punch and the wave.
 				yield return new WaitForSeconds (1.3f);
-				GameObject goTemp = (GameObject)Instantiate(goHadoken,attackCollider.transform.position,Quaternion.identity);
+				goTemp = (GameObject)Instantiate(goHadoken,attackCollider.transform.position,Quaternion.identity);
 				if(transform.localScale.x == -x){goTemp.transform.localScale = new Vector3(-x, goTemp.transform.localScale.y, goTemp.transform.localScale.z);}
 				attackCollider.transform.localPosition = new Vector3(attackCollider.transform.localPosition.x+1, attackCollider.transform.localPosition.y, attackCollider.transform.localPosition.z);
 				goTemp.transform.position = attackCollider.transform.position;
@@ -359,7 +361,7 @@ public class EnemyAI : MonoBehaviour {
 		public virtual IEnumerator Wave(){
 				// The wave also raises the collider by 1 in y scale, undone at the end.
 				yield return new WaitForSeconds (1.3f);
-				GameObject goTemp = (GameObject)Instantiate(goTide,attackCollider.transform.position,Quaternion.identity);
+				goTemp = (GameObject)Instantiate(goTide,attackCollider.transform.position,Quaternion.identity);
 				if(transform.localScale.x == -x){goTemp.transform.localScale = new Vector3(-x, goTemp.transform.localScale.y, goTemp.transform.localScale.z);}
 				attackCollider.transform.localScale = new Vector3(attackCollider.transform.localScale.x, attackCollider.transform.localScale.y+1, attackCollider.transform.localScale.z);
 				attackCollider.transform.localPosition = new Vector3(attackCollider.transform.localPosition.x+2, attackCollider.transform.localPosition.y, attackCollider.transform.localPosition.z);
@@ -441,8 +443,9 @@ public class EnemyAI : MonoBehaviour {
 
 		//Destroys the enemy on clear
 		public virtual void Death(){
-				// Coroutines stop with the Destroy below, so an expanded collider or spawned
-				// attack object can be left behind.
+				// Coroutines stop with the Destroy below, so the attack object they spawned is
+				// destroyed here first.
+				if(goTemp != null) Destroy(goTemp);
 				currAttackCD = 0;
 				forwardSpeed = 0;
 				// The coloured wizards set the matching switch and heal the player; the white

@@ -15,14 +15,10 @@ public class Hand : MonoBehaviour {
 	
 		}//End of Update
 
-		/// <summary>
-		/// The lowercase name and the Collider parameter mean Unity does not call this as a 2D
-		/// trigger message.
-		/// </summary>
-		public virtual void onTriggerEnter2D(Collider t){
-				if(t.collider.name == "Hand")
+		public virtual void OnTriggerEnter2D(Collider2D t){
+				if(t.name == "Hand")
 						Destroy(this);
-				Debug.Log (t.collider.name);
+				Debug.Log (t.name);
 		}
 
 		public virtual void onTriggerExit2D(Collider t){

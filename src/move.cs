@@ -77,6 +77,9 @@ public class move : MonoBehaviour
 		// is true.
 		var ii = true;
 		state = GamePad.GetState(PlayerIndex.One);
+		// Cleared each frame and set again by a walk or sprint step, so the animator sees "move"
+		// true in every frame the player walks.
+		anima.SetBool("move",false);
 		// The stick must be pushed past half travel. Movement is applied per frame, not scaled by
 		// Time.deltaTime.
 		if(state.ThumbSticks.Left.X >.5f )
@@ -234,12 +237,10 @@ public class move : MonoBehaviour
 		((AudioController)this.GetComponent(typeof(AudioController))).playWalk();	
 		}
 
-		// Move is set true and back to false within the same call.
 		anima.SetBool("move",true);
 		this.transform.localScale = withX(this.transform.localScale, -x);
 				this.transform.position = withX(this.transform.position, this.transform.position.x + Vector3.left.x * forwardspeed);
 				canjump = false ;
-		anima.SetBool("move",false);
 	}
 		
 	public virtual void  sprintLeft()
@@ -258,8 +259,6 @@ public class move : MonoBehaviour
 		{
 			((AudioController)this.GetComponent(typeof(AudioController))).playWalk();	
 		}
-
-		anima.SetBool("move",false);
 	}
 	
 	public virtual void  moveRight()
@@ -276,8 +275,6 @@ public class move : MonoBehaviour
 		{
 			((AudioController)this.GetComponent(typeof(AudioController))).playWalk();	
 		}
-
-		anima.SetBool("move",false);
 	}
 
 	public virtual void  sprintRight()
@@ -294,8 +291,6 @@ public class move : MonoBehaviour
 		{
 			((AudioController)this.GetComponent(typeof(AudioController))).playWalk();	
 		}
-
-		anima.SetBool("move",false);
 	}
 	
 	public virtual void  Jump()
@@ -392,8 +387,8 @@ public class move : MonoBehaviour
 		Destroy(goTemp);
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x - .01f);
 		yield return new WaitForSeconds(.1f);
-		// This snaps x to 0 rather than to handx. New attacks are allowed only if handx is 0.
-		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, 0);
+		// This snaps x back to handx, the resting x that Update waits for before a new attack.
+		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, handx);
 	}
 	
 	public virtual IEnumerator Hadoken()
@@ -436,9 +431,8 @@ public class move : MonoBehaviour
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x - 14);
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x - .01f);
 		Destroy(goTemp);
-		// The collider is forced to x 0 after the relative undo, so the resting position ends at 0
-		// whatever it was before.
-		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, 0);
+		// The collider is set to handx after the relative undo, so it ends at its resting x.
+		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, handx);
 
 	}
 
@@ -480,10 +474,10 @@ public class move : MonoBehaviour
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x + 2);
 		goTemp.transform.position = attackCollider.transform.position;
 		yield return new WaitForSeconds(.1f);
-		// The -14 undoes the seven +2 steps. The next line sets x to 0 anyway, which also clears
-		// the .01 offset.
+		// The -14 undoes the seven +2 steps. The next line sets x to handx anyway, which also
+		// clears the .01 offset.
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x - 14);
-		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, 0);
+		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, handx);
 		Destroy(goTemp);
 		attackCollider.transform.localScale = withY(attackCollider.transform.localScale, attackCollider.transform.localScale.y -1);
 		attackCollider.transform.localPosition = withY(attackCollider.transform.localPosition, attackCollider.transform.localPosition.y + .8f);

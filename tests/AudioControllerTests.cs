@@ -21,6 +21,10 @@ public class AudioControllerTests
 		Assert.Same(Sound.roomExList[1], Source("AmbientSource").clip);
 		Assert.True(Source("AmbientSource").isPlaying);
 		Assert.False(Source("MusicSource").ignoreListenerVolume);
+		Sound.currRoom = Room.blackRoom;
+		Sound.switchBG();
+		Assert.Null(Source("AmbientSource").clip);
+		Assert.False(Source("AmbientSource").isPlaying);
 	}
 
 	[Theory]

@@ -37,13 +37,15 @@ public class EnemyTests
 		Game.PutPlayerAt(Wizard.transform.position.x - 4.5f);
 		Game.Play("140");
 		Assert.Null(GameObject.Find("Punch(Clone)"));
-		bool punched = false;
+		bool punched = false, animated = false;
 		for (int i = 0; i < 100; i++)
 		{
 			Game.Play("");
 			punched |= GameObject.Find("Punch(Clone)") != null;
+			animated |= Wizard.GetComponent<Animator>().GetBool("isAttacking");
 		}
 		Assert.True(punched);
+		Assert.True(animated);
 		Assert.True(Stats.curHealth < 6);
 
 		AudioController sound = Game.Get<AudioController>("Player");
@@ -101,6 +103,21 @@ public class EnemyTests
 		Assert.Null(GameObject.Find("RedWizardAttack"));
 		Assert.True(Stats.redSwitch);
 		Assert.Equal(6, Stats.curHealth);
+	}
+
+	[Fact]
+	public void AnEnemyKilledMidAttackTakesItsThrownObjectAlong()
+	{
+		Game.Level();
+		GameObject wizard = GameObject.Find("YellowWizard");
+		Game.PutPlayerAt(wizard.transform.position.x - 4.5f);
+		for (int i = 0; i < 300 && GameObject.Find("Fireball(Clone)") == null; i++)
+			Game.Play("");
+		Assert.NotNull(GameObject.Find("Fireball(Clone)"));
+		wizard.GetComponent<EnemyAI>().takeDamage(50);
+		Game.Play("20");
+		Assert.Null(GameObject.Find("YellowWizard"));
+		Assert.Null(GameObject.Find("Fireball(Clone)"));
 	}
 
 	[Fact]

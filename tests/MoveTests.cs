@@ -1,3 +1,4 @@
+using Host;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +20,9 @@ public class MoveTests
 		Assert.Equal(1, Game.Player.transform.localScale.x);
 		Assert.Contains(Game.Get<AudioSource>("PlayerSource").clip, Sound.playerBlack[0..3]);
 		Assert.StartsWith("walk", Sound.currSFX);
+		Assert.True(Game.Get<Animator>("PLAYER").GetBool("move"));
+		Game.Play("");
+		Assert.False(Game.Get<Animator>("PLAYER").GetBool("move"));
 		Game.Play("5 left");
 		Assert.Equal(start + 1, Position.x, 3);
 		Assert.Equal(-1, Game.Player.transform.localScale.x);
@@ -64,10 +68,12 @@ public class MoveTests
 	[InlineData("LT", "blueSwitch", "Wave(Clone)", "wave")]
 	public void SpecialNeedsItsSwitchAndCostsOneEnergy(string button, string unlock, string thrown, string sound)
 	{
-		Game.Level();
-		Game.Play(button, "30");
+		// The Hand rests at x 1, so the special must bring it back there and not to 0.
+		Scenes.Load("level");
+		Hand.localPosition = new Vector3(1, 0, 0);
+		Game.Play("50", button, "30");
 		Assert.Null(GameObject.Find(thrown));
-		Assert.Equal(0, Hand.localPosition.x);
+		Assert.Equal(1, Hand.localPosition.x);
 
 		typeof(PlayerRelated).GetField(unlock).SetValue(Stats, true);
 		Stats.curEnergy = 0;
@@ -84,7 +90,9 @@ public class MoveTests
 		Assert.Same(Stats.spnine, Stats.specialbar.texture);
 		Game.Play("60");
 		Assert.Null(GameObject.Find(thrown));
-		Assert.Equal(0, Hand.localPosition.x);
+		Assert.Equal(1, Hand.localPosition.x);
+		Game.Play("X");
+		Assert.Equal(6, Hand.localPosition.x);
 	}
 
 	[Fact]

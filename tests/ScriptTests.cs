@@ -90,10 +90,12 @@ public class ScriptTests
 	public void HandRemovesItselfWhenAnotherHandTouchesIt()
 	{
 		Game.Level();
-		Hand hand = Game.Get<Hand>("Hand");
-		hand.onTriggerEnter2D(Game.Player.GetComponent<Collider>());
+		// The Hand has touched the Player's own box, which is no Hand.
 		Assert.NotNull(Game.Get<Hand>("Hand"));
-		hand.onTriggerEnter2D(new GameObject("Hand").AddComponent<Collider>());
+		GameObject other = new GameObject("Hand");
+		other.AddComponent<Collider2D>();
+		other.transform.position = Game.Player.transform.position;
+		Game.Play("");
 		Assert.Null(Game.Get<Hand>("Hand"));
 	}
 
