@@ -54,15 +54,11 @@ public class PlayerRelated : MonoBehaviour
 		// and y 0.9 puts health above the energy bar at 0.8.
 		Vector3 healthbarPosition = this.healthbar.transform.position;
 		healthbarPosition.x = 0.01f;
-		// Transform.position returns a copy, so the edited vector must be assigned back.
-		this.healthbar.transform.position = healthbarPosition;
-		healthbarPosition = this.healthbar.transform.position;
 		healthbarPosition.y = 0.9f;
+		// Transform.position returns a copy, so the edited vector must be assigned back.
 		this.healthbar.transform.position = healthbarPosition;
 		Vector3 specialbarPosition = this.specialbar.transform.position;
 		specialbarPosition.x = 0.01f;
-		this.specialbar.transform.position = specialbarPosition;
-		specialbarPosition = this.specialbar.transform.position;
 		specialbarPosition.y = 0.8f;
 		this.specialbar.transform.position = specialbarPosition;
 	}
@@ -209,7 +205,6 @@ public class PlayerRelated : MonoBehaviour
 	public virtual void gameOver()
 	{
 		// Must match a scene name included in the build.
-		string nameOfLevelNamed = "mainmenu";
-		Application.LoadLevel(nameOfLevelNamed);
+		Application.LoadLevel("mainmenu");
 	}
 }

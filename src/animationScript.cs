@@ -55,16 +55,13 @@ public class animationScript : MonoBehaviour
 	/// next frame with no other call.
 	/// </summary>
 	public void  Update (){
-		var t1 = redSwitch == true;
-		if (t1){
+		if (redSwitch){
 			redHue();
 		}
-		var t2 = blueSwitch == true;
-		if (t2){
+		if (blueSwitch){
 			blueHue();
 		}
-		var t3 = yellowSwitch == true;
-		if (t3){
+		if (yellowSwitch){
 			yellowHue();
 		}
 		if (!redSwitch){

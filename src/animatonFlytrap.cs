@@ -18,8 +18,7 @@ public class animatonFlytrap : MonoBehaviour
 	/// must define a bool parameter with that name.
 	/// </summary>
 	public void  Update (){
-		var t = inRange == true;
-		if (t){
+		if (inRange){
 			animIdle.SetBool("Proximity",true);
 		}
 		if (!inRange){

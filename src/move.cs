@@ -73,9 +73,6 @@ public class move : MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update () 
 	{
-		// Each unlock switch is compared with this, so a special attack fires only when its switch
-		// is true.
-		var ii = true;
 		state = GamePad.GetState(PlayerIndex.One);
 		// Cleared each frame and set again by a walk or sprint step, so the animator sees "move"
 		// true in every frame the player walks.
@@ -102,7 +99,7 @@ public class move : MonoBehaviour
 			if(attackCollider.transform.localPosition.x == handx && playerHealth.curEnergy > 0)
 			{
 				Debug.Log(playerHealth.yellowSwitch);
-				if(playerHealth.yellowSwitch == ii)
+				if(playerHealth.yellowSwitch)
 				{	
 					// The B flag is set only when the attack starts. With the switch off, the
 					// press is checked again every frame while held.
@@ -118,7 +115,7 @@ public class move : MonoBehaviour
 			if(attackCollider.transform.localPosition.x == handx && playerHealth.curEnergy > 0)
 			{
 				Debug.Log(playerHealth.redSwitch);
-				if(playerHealth.redSwitch == ii)
+				if(playerHealth.redSwitch)
 				{
 					buttonYPressed = true;
 					StartCoroutine(extendedPunch());
@@ -176,7 +173,7 @@ public class move : MonoBehaviour
 			if(attackCollider.transform.localPosition.x == handx && playerHealth.curEnergy > 0)
 			{
 				Debug.Log(playerHealth.blueSwitch);
-				if(playerHealth.blueSwitch == ii)
+				if(playerHealth.blueSwitch)
 				{
 					buttonLTPressed = true;
 					StartCoroutine(Wave());
@@ -189,11 +186,9 @@ public class move : MonoBehaviour
 
 	public virtual void FixedUpdate()
 	{
-		RaycastHit2D hit = new RaycastHit2D();
-
 		// The ray starts 2.75 below the pivot and reaches only 0.2 further. Only a platform inside
 		// that band counts as ground.
-		hit = Physics2D.Raycast(this.transform.position + new Vector3(0,-2.75f,0), -Vector2.up, 0.2f);
+		RaycastHit2D hit = Physics2D.Raycast(this.transform.position + new Vector3(0,-2.75f,0), -Vector2.up, 0.2f);
 	
 			Debug.DrawRay(this.transform.position + new Vector3(0, -2.75f, 0), -Vector2.up,Color.green);
 
@@ -202,7 +197,6 @@ public class move : MonoBehaviour
 			if(hit.rigidbody.tag == "Platform")
 			{
 				
-				float force;
 				float distance = Mathf.Abs(hit.point.y - this.transform.position.y);
 				// This is a spring with damping that holds the body floatHeight above the hit
 				// point. For example, floatHeight 3 and distance 2.8 give an error of 0.2, which
@@ -211,7 +205,7 @@ public class move : MonoBehaviour
 				float heightError = floatHeight - distance;
 
 				playerCheck = playerState.onLand; 
-				force = liftForce * heightError - rigidbody2D.velocity.y * damping;
+				float force = liftForce * heightError - rigidbody2D.velocity.y * damping;
 
 				rigidbody2D.AddForce(Vector3.up * force);
 			}
@@ -226,7 +220,6 @@ public class move : MonoBehaviour
 
 	public virtual void  moveLeft()
 	{
-		var tmpNum = Random.Range(1,3);
 		// The walk sound restarts only when no walk clip is current, so holding the stick does not
 		// restart it every frame.
 		if(((AudioController)this.GetComponent(typeof(AudioController))).currSFX == "walk1" || ((AudioController)this.GetComponent(typeof(AudioController))).currSFX == "walk2" || ((AudioController)this.GetComponent(typeof(AudioController))).currSFX == "walk3")
@@ -305,9 +298,8 @@ public class move : MonoBehaviour
 
 	public virtual IEnumerator normalPunch()
 	{
-		var tmpNum = 0;
 		// Random.Range with ints excludes the upper bound, so this picks 1, 2 or 3.
-		tmpNum = Random.Range(1,4);
+		var tmpNum = Random.Range(1,4);
 		
 		if(tmpNum == 1)
 		{
@@ -333,11 +325,10 @@ public class move : MonoBehaviour
 
 	public virtual IEnumerator extendedPunch()
 	{
-		var tmpNum = 0;
 		// The .01 offset keeps the collider away from handx during the 0.5 s windup, so Update
 		// refuses overlapping attacks.
 		attackCollider.transform.localPosition = withX(attackCollider.transform.localPosition, attackCollider.transform.localPosition.x + .01f);
-		tmpNum = Random.Range(1,4);
+		var tmpNum = Random.Range(1,4);
 		
 		if(tmpNum == 1)
 		{
