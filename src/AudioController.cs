@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -64,16 +62,15 @@ public class AudioController : MonoBehaviour
 		}
 		// Only the blue and yellow rooms set an ambient clip; every other room has none.
 		sourceEX.audio.clip = null;
-		var t = currRoom;
-		if (t == (Room.redRoom)) {
+		if (currRoom == Room.redRoom) {
 			sourceBG.audio.clip = roomBGList[0];
-		} else if (t == (Room.blueRoom)) {
+		} else if (currRoom == Room.blueRoom) {
 			sourceBG.audio.clip = roomBGList[1];
 			sourceEX.audio.clip = roomExList[0];
-		} else if (t == (Room.yellowRoom)) {
+		} else if (currRoom == Room.yellowRoom) {
 			sourceBG.audio.clip = roomBGList[2];
 			sourceEX.audio.clip = roomExList[1];
-		} else if (t == (Room.blackRoom)) {
+		} else if (currRoom == Room.blackRoom) {
 			if (((PlayerRelated)GetComponent(typeof(PlayerRelated))).redSwitch && !((PlayerRelated)GetComponent(typeof(PlayerRelated))).blueSwitch && !((PlayerRelated)GetComponent(typeof(PlayerRelated))).yellowSwitch){
 				sourceBG.audio.clip = roomBGList[4];
 			}
@@ -115,24 +112,23 @@ public class AudioController : MonoBehaviour
 		if (sourceNarrative.isPlaying){
 			sourceNarrative.Stop();
 		}
-		var t = sound;
-		if (t == "NarrOne") {
+		if (sound == "NarrOne") {
 			sourceNarrative.audio.clip = narrativeList[0];
-		} else if (t == "NarrTwo") {
+		} else if (sound == "NarrTwo") {
 			sourceNarrative.audio.clip = narrativeList[1];
-		} else if (t == "NarrThree") {
+		} else if (sound == "NarrThree") {
 			sourceNarrative.audio.clip = narrativeList[2];
-		} else if (t == "NarrFour") {
+		} else if (sound == "NarrFour") {
 			sourceNarrative.audio.clip = narrativeList[3];
-		} else if (t == "NarrFive") {
+		} else if (sound == "NarrFive") {
 			sourceNarrative.audio.clip = narrativeList[4];
-		} else if (t == "NarrSix") {
+		} else if (sound == "NarrSix") {
 			sourceNarrative.audio.clip = narrativeList[5];
-		} else if (t == "NarrSeven") {
+		} else if (sound == "NarrSeven") {
 			sourceNarrative.audio.clip = narrativeList[6];
-		} else if (t == "NarrEight") {
+		} else if (sound == "NarrEight") {
 			sourceNarrative.audio.clip = narrativeList[7];
-		} else if (t == "NarrNine") {
+		} else if (sound == "NarrNine") {
 			sourceNarrative.audio.clip = narrativeList[8];
 		}
 		sourceNarrative.Play();
@@ -143,26 +139,23 @@ public class AudioController : MonoBehaviour
 	/// the water footstep set instead of the dry one.
 	/// </summary>
 	public void  playWalk (){
-		int t = default(int);
-		t = UnityEngine.Random.Range(1, 4);
+		int t = UnityEngine.Random.Range(1, 4);
 		if (!onWater){
-			var x = t;
-			if (x == 1) {
+			if (t == 1) {
 				playPlayerSFX("walk1");
-			} else if (x == 2) {
+			} else if (t == 2) {
 				playPlayerSFX("walk2");
-			} else if (x == 3) {
+			} else if (t == 3) {
 				playPlayerSFX("walk3");
 			} else {
 			}
 		}
 		else{
-			var y = t;
-			if (y == 1) {
+			if (t == 1) {
 				playPlayerSFX("waterwalk1");
-			} else if (y == 2) {
+			} else if (t == 2) {
 				playPlayerSFX("waterwalk2");
-			} else if (y == 3) {
+			} else if (t == 3) {
 				playPlayerSFX("waterwalk3");
 			} else {
 			}
@@ -175,18 +168,18 @@ public class AudioController : MonoBehaviour
 	/// other enemy name plays nothing.
 	/// </summary>
 	public void  enemyWalk (String enemy){
-		int t = default(int);
-		if (RuntimeServices.EqualityOperator(enemy, "book")){
+		int t;
+		if (enemy == "book"){
 			t = UnityEngine.Random.Range(1, 4);
-			playEnemySFX((("bookMove") + t));
+			playEnemySFX("bookMove" + t);
 		}
-		else if (RuntimeServices.EqualityOperator(enemy, "bush")){
+		else if (enemy == "bush"){
 			t = UnityEngine.Random.Range(1, 4);
-			playEnemySFX((("bushMove") + t));
+			playEnemySFX("bushMove" + t);
 		}
-		else if (RuntimeServices.EqualityOperator(enemy, "water")){
+		else if (enemy == "water"){
 			t = UnityEngine.Random.Range(1, 5);
-			playEnemySFX((("waterMove") + t));
+			playEnemySFX("waterMove" + t);
 		}
 	}
 	
@@ -198,24 +191,20 @@ public class AudioController : MonoBehaviour
 		if (sourceRoomSFX.isPlaying){
 			sourceRoomSFX.Stop();
 		}
-		var r = currRoom;
-		if (r == (Room.redRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "chand")) {
+		if (currRoom == Room.redRoom) {
+			if (sound == "chand") {
 				sourceRoomSFX.audio.clip = variousRoomList[0];
 			}
-		} else if (r == (Room.blueRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "elec")) {
+		} else if (currRoom == Room.blueRoom) {
+			if (sound == "elec") {
 				sourceRoomSFX.audio.clip = variousRoomList[1];
 			}
-		} else if (r == (Room.yellowRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "vine1")) {
+		} else if (currRoom == Room.yellowRoom) {
+			if (sound == "vine1") {
 				sourceRoomSFX.audio.clip = variousRoomList[2];
-			} else if (RuntimeServices.EqualityOperator(t, "vine2")) {
+			} else if (sound == "vine2") {
 				sourceRoomSFX.audio.clip = variousRoomList[3];
-			} else if (RuntimeServices.EqualityOperator(t, "vine3")) {
+			} else if (sound == "vine3") {
 				sourceRoomSFX.audio.clip = variousRoomList[4];
 			}
 		}
@@ -233,54 +222,51 @@ public class AudioController : MonoBehaviour
 				sourceEnemySFX.Stop();
 			}
 			if (currRoom == Room.redRoom){
-				var t = sound;
-				if (RuntimeServices.EqualityOperator(t, "bookAttack")) {
+				if (sound == "bookAttack") {
 					sourceEnemySFX.audio.clip = enemyRedList[0];
-				} else if (RuntimeServices.EqualityOperator(t, "bookMove1")) {
+				} else if (sound == "bookMove1") {
 					sourceEnemySFX.audio.clip = enemyRedList[1];
-				} else if (RuntimeServices.EqualityOperator(t, "bookMove2")) {
+				} else if (sound == "bookMove2") {
 					sourceEnemySFX.audio.clip = enemyRedList[2];
-				} else if (RuntimeServices.EqualityOperator(t, "bookMove3")) {
+				} else if (sound == "bookMove3") {
 					sourceEnemySFX.audio.clip = enemyRedList[3];
 				} else {
 				}
 			}
 			else if (currRoom == Room.blueRoom){
-				var t = sound;
-				if (RuntimeServices.EqualityOperator(t, "jacketAttack1")) {
+				if (sound == "jacketAttack1") {
 					sourceEnemySFX.audio.clip = enemyBlueList[0];
-				} else if (RuntimeServices.EqualityOperator(t, "jacketAttack2")) {
+				} else if (sound == "jacketAttack2") {
 					sourceEnemySFX.audio.clip = enemyBlueList[1];
-				} else if (RuntimeServices.EqualityOperator(t, "jacketDie")) {
+				} else if (sound == "jacketDie") {
 					sourceEnemySFX.audio.clip = enemyBlueList[2];
-				} else if (RuntimeServices.EqualityOperator(t, "jacketMove")) {
+				} else if (sound == "jacketMove") {
 					sourceEnemySFX.audio.clip = enemyBlueList[3];
-				} else if (RuntimeServices.EqualityOperator(t, "waterAttack1")) {
+				} else if (sound == "waterAttack1") {
 					sourceEnemySFX.audio.clip = enemyBlueList[4];
-				} else if (RuntimeServices.EqualityOperator(t, "waterAttack2")) {
+				} else if (sound == "waterAttack2") {
 					sourceEnemySFX.audio.clip = enemyBlueList[5];
-				} else if (RuntimeServices.EqualityOperator(t, "waterMove1")) {
+				} else if (sound == "waterMove1") {
 					sourceEnemySFX.audio.clip = enemyBlueList[6];
-				} else if (RuntimeServices.EqualityOperator(t, "waterMove2")) {
+				} else if (sound == "waterMove2") {
 					sourceEnemySFX.audio.clip = enemyBlueList[7];
-				} else if (RuntimeServices.EqualityOperator(t, "waterMove3")) {
+				} else if (sound == "waterMove3") {
 					sourceEnemySFX.audio.clip = enemyBlueList[8];
-				} else if (RuntimeServices.EqualityOperator(t, "waterMove4")) {
+				} else if (sound == "waterMove4") {
 					sourceEnemySFX.audio.clip = enemyBlueList[9];
 				} else {
 				}
 			}
 			else if (currRoom == Room.yellowRoom){
-				var t = sound;
-				if (RuntimeServices.EqualityOperator(t, "bushAttack")) {
+				if (sound == "bushAttack") {
 					sourceEnemySFX.audio.clip = enemyYellowList[0];
-				} else if (RuntimeServices.EqualityOperator(t, "bushMove1")) {
+				} else if (sound == "bushMove1") {
 					sourceEnemySFX.audio.clip = enemyYellowList[1];
-				} else if (RuntimeServices.EqualityOperator(t, "bushMove2")) {
+				} else if (sound == "bushMove2") {
 					sourceEnemySFX.audio.clip = enemyYellowList[2];
-				} else if (RuntimeServices.EqualityOperator(t, "bushMove3")) {
+				} else if (sound == "bushMove3") {
 					sourceEnemySFX.audio.clip = enemyYellowList[3];
-				} else if (RuntimeServices.EqualityOperator(t, "venusAttack")) {
+				} else if (sound == "venusAttack") {
 					sourceEnemySFX.audio.clip = enemyYellowList[4];
 				} else {
 				}
@@ -295,175 +281,170 @@ public class AudioController : MonoBehaviour
 	public void  playPlayerSFX (String sound){
 		currSFX = sound;
 		if (sourcePlayerSFX.isPlaying){
-			if (!RuntimeServices.EqualityOperator(sound, "walk1") && !RuntimeServices.EqualityOperator(sound, "walk2") && !RuntimeServices.EqualityOperator(sound, "walk3") && !RuntimeServices.EqualityOperator(sound, "waterwalk1") && !RuntimeServices.EqualityOperator(sound, "waterwalk2") && !RuntimeServices.EqualityOperator(sound, "waterwalk3")){
+			if (sound != "walk1" && sound != "walk2" && sound != "walk3" && sound != "waterwalk1" && sound != "waterwalk2" && sound != "waterwalk3"){
 				sourcePlayerSFX.Stop();
 			}
 		}
 		// All four room arrays share indices 0 to 15 for the common names (walk, big, punch, dead,
 		// crit, minor). Extras follow: yellow uses 16 to 18, blue 16 to 20, and black 16 to 17. A
 		// name with no entry in the room keeps the previous clip.
-		var r = currRoom;
-		if (r == (Room.redRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "walk1")) {
+		if (currRoom == Room.redRoom) {
+			if (sound == "walk1") {
 				sourcePlayerSFX.audio.clip = playerRed[0];
-			} else if (RuntimeServices.EqualityOperator(t, "walk2")) {
+			} else if (sound == "walk2") {
 				sourcePlayerSFX.audio.clip = playerRed[1];
-			} else if (RuntimeServices.EqualityOperator(t, "walk3")) {
+			} else if (sound == "walk3") {
 				sourcePlayerSFX.audio.clip = playerRed[2];
-			} else if (RuntimeServices.EqualityOperator(t, "big1")) {
+			} else if (sound == "big1") {
 				sourcePlayerSFX.audio.clip = playerRed[3];
-			} else if (RuntimeServices.EqualityOperator(t, "big2")) {
+			} else if (sound == "big2") {
 				sourcePlayerSFX.audio.clip = playerRed[4];
-			} else if (RuntimeServices.EqualityOperator(t, "big3")) {
+			} else if (sound == "big3") {
 				sourcePlayerSFX.audio.clip = playerRed[5];
-			} else if (RuntimeServices.EqualityOperator(t, "punch1")) {
+			} else if (sound == "punch1") {
 				sourcePlayerSFX.audio.clip = playerRed[6];
-			} else if (RuntimeServices.EqualityOperator(t, "punch2")) {
+			} else if (sound == "punch2") {
 				sourcePlayerSFX.audio.clip = playerRed[7];
-			} else if (RuntimeServices.EqualityOperator(t, "punch3")) {
+			} else if (sound == "punch3") {
 				sourcePlayerSFX.audio.clip = playerRed[8];
-			} else if (RuntimeServices.EqualityOperator(t, "dead1")) {
+			} else if (sound == "dead1") {
 				sourcePlayerSFX.audio.clip = playerRed[9];
-			} else if (RuntimeServices.EqualityOperator(t, "dead2")) {
+			} else if (sound == "dead2") {
 				sourcePlayerSFX.audio.clip = playerRed[10];
-			} else if (RuntimeServices.EqualityOperator(t, "crit1")) {
+			} else if (sound == "crit1") {
 				sourcePlayerSFX.audio.clip = playerRed[11];
-			} else if (RuntimeServices.EqualityOperator(t, "crit2")) {
+			} else if (sound == "crit2") {
 				sourcePlayerSFX.audio.clip = playerRed[12];
-			} else if (RuntimeServices.EqualityOperator(t, "minor1")) {
+			} else if (sound == "minor1") {
 				sourcePlayerSFX.audio.clip = playerRed[13];
-			} else if (RuntimeServices.EqualityOperator(t, "minor2")) {
+			} else if (sound == "minor2") {
 				sourcePlayerSFX.audio.clip = playerRed[14];
-			} else if (RuntimeServices.EqualityOperator(t, "minor3")) {
+			} else if (sound == "minor3") {
 				sourcePlayerSFX.audio.clip = playerRed[15];
 			} else {
 			}
-		} else if (r == (Room.yellowRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "walk1")) {
+		} else if (currRoom == Room.yellowRoom) {
+			if (sound == "walk1") {
 				sourcePlayerSFX.audio.clip = playerYellow[0];
-			} else if (RuntimeServices.EqualityOperator(t, "walk2")) {
+			} else if (sound == "walk2") {
 				sourcePlayerSFX.audio.clip = playerYellow[1];
-			} else if (RuntimeServices.EqualityOperator(t, "walk3")) {
+			} else if (sound == "walk3") {
 				sourcePlayerSFX.audio.clip = playerYellow[2];
-			} else if (RuntimeServices.EqualityOperator(t, "big1")) {
+			} else if (sound == "big1") {
 				sourcePlayerSFX.audio.clip = playerYellow[3];
-			} else if (RuntimeServices.EqualityOperator(t, "big2")) {
+			} else if (sound == "big2") {
 				sourcePlayerSFX.audio.clip = playerYellow[4];
-			} else if (RuntimeServices.EqualityOperator(t, "big3")) {
+			} else if (sound == "big3") {
 				sourcePlayerSFX.audio.clip = playerYellow[5];
-			} else if (RuntimeServices.EqualityOperator(t, "punch1")) {
+			} else if (sound == "punch1") {
 				sourcePlayerSFX.audio.clip = playerYellow[6];
-			} else if (RuntimeServices.EqualityOperator(t, "punch2")) {
+			} else if (sound == "punch2") {
 				sourcePlayerSFX.audio.clip = playerYellow[7];
-			} else if (RuntimeServices.EqualityOperator(t, "punch3")) {
+			} else if (sound == "punch3") {
 				sourcePlayerSFX.audio.clip = playerYellow[8];
-			} else if (RuntimeServices.EqualityOperator(t, "dead1")) {
+			} else if (sound == "dead1") {
 				sourcePlayerSFX.audio.clip = playerYellow[9];
-			} else if (RuntimeServices.EqualityOperator(t, "dead2")) {
+			} else if (sound == "dead2") {
 				sourcePlayerSFX.audio.clip = playerYellow[10];
-			} else if (RuntimeServices.EqualityOperator(t, "crit1")) {
+			} else if (sound == "crit1") {
 				sourcePlayerSFX.audio.clip = playerYellow[11];
-			} else if (RuntimeServices.EqualityOperator(t, "crit2")) {
+			} else if (sound == "crit2") {
 				sourcePlayerSFX.audio.clip = playerYellow[12];
-			} else if (RuntimeServices.EqualityOperator(t, "minor1")) {
+			} else if (sound == "minor1") {
 				sourcePlayerSFX.audio.clip = playerYellow[13];
-			} else if (RuntimeServices.EqualityOperator(t, "minor2")) {
+			} else if (sound == "minor2") {
 				sourcePlayerSFX.audio.clip = playerYellow[14];
-			} else if (RuntimeServices.EqualityOperator(t, "minor3")) {
+			} else if (sound == "minor3") {
 				sourcePlayerSFX.audio.clip = playerYellow[15];
-			} else if (RuntimeServices.EqualityOperator(t, "sunflowerMount")) {
+			} else if (sound == "sunflowerMount") {
 				sourcePlayerSFX.audio.clip = playerYellow[16];
-			} else if (RuntimeServices.EqualityOperator(t, "sunflowerDismount")) {
+			} else if (sound == "sunflowerDismount") {
 				sourcePlayerSFX.audio.clip = playerYellow[17];
-			} else if (RuntimeServices.EqualityOperator(t, "projectile")) {
+			} else if (sound == "projectile") {
 				sourcePlayerSFX.audio.clip = playerYellow[18];
 			} else {
 			}
-		} else if (r == (Room.blueRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "walk1")) {
+		} else if (currRoom == Room.blueRoom) {
+			if (sound == "walk1") {
 				sourcePlayerSFX.audio.clip = playerBlue[0];
-			} else if (RuntimeServices.EqualityOperator(t, "walk2")) {
+			} else if (sound == "walk2") {
 				sourcePlayerSFX.audio.clip = playerBlue[1];
-			} else if (RuntimeServices.EqualityOperator(t, "walk3")) {
+			} else if (sound == "walk3") {
 				sourcePlayerSFX.audio.clip = playerBlue[2];
-			} else if (RuntimeServices.EqualityOperator(t, "big1")) {
+			} else if (sound == "big1") {
 				sourcePlayerSFX.audio.clip = playerBlue[3];
-			} else if (RuntimeServices.EqualityOperator(t, "big2")) {
+			} else if (sound == "big2") {
 				sourcePlayerSFX.audio.clip = playerBlue[4];
-			} else if (RuntimeServices.EqualityOperator(t, "big3")) {
+			} else if (sound == "big3") {
 				sourcePlayerSFX.audio.clip = playerBlue[5];
-			} else if (RuntimeServices.EqualityOperator(t, "punch1")) {
+			} else if (sound == "punch1") {
 				sourcePlayerSFX.audio.clip = playerBlue[6];
-			} else if (RuntimeServices.EqualityOperator(t, "punch2")) {
+			} else if (sound == "punch2") {
 				sourcePlayerSFX.audio.clip = playerBlue[7];
-			} else if (RuntimeServices.EqualityOperator(t, "punch3")) {
+			} else if (sound == "punch3") {
 				sourcePlayerSFX.audio.clip = playerBlue[8];
-			} else if (RuntimeServices.EqualityOperator(t, "dead1")) {
+			} else if (sound == "dead1") {
 				sourcePlayerSFX.audio.clip = playerBlue[9];
-			} else if (RuntimeServices.EqualityOperator(t, "dead2")) {
+			} else if (sound == "dead2") {
 				sourcePlayerSFX.audio.clip = playerBlue[10];
-			} else if (RuntimeServices.EqualityOperator(t, "crit1")) {
+			} else if (sound == "crit1") {
 				sourcePlayerSFX.audio.clip = playerBlue[11];
-			} else if (RuntimeServices.EqualityOperator(t, "crit2")) {
+			} else if (sound == "crit2") {
 				sourcePlayerSFX.audio.clip = playerBlue[12];
-			} else if (RuntimeServices.EqualityOperator(t, "minor1")) {
+			} else if (sound == "minor1") {
 				sourcePlayerSFX.audio.clip = playerBlue[13];
-			} else if (RuntimeServices.EqualityOperator(t, "minor2")) {
+			} else if (sound == "minor2") {
 				sourcePlayerSFX.audio.clip = playerBlue[14];
-			} else if (RuntimeServices.EqualityOperator(t, "minor3")) {
+			} else if (sound == "minor3") {
 				sourcePlayerSFX.audio.clip = playerBlue[15];
-			} else if (RuntimeServices.EqualityOperator(t, "projectile")) {
+			} else if (sound == "projectile") {
 				sourcePlayerSFX.audio.clip = playerBlue[16];
-			} else if (RuntimeServices.EqualityOperator(t, "waterwalk1")) {
+			} else if (sound == "waterwalk1") {
 				sourcePlayerSFX.audio.clip = playerBlue[17];
-			} else if (RuntimeServices.EqualityOperator(t, "waterwalk2")) {
+			} else if (sound == "waterwalk2") {
 				sourcePlayerSFX.audio.clip = playerBlue[18];
-			} else if (RuntimeServices.EqualityOperator(t, "waterwalk3")) {
+			} else if (sound == "waterwalk3") {
 				sourcePlayerSFX.audio.clip = playerBlue[19];
-			} else if (RuntimeServices.EqualityOperator(t, "wave")) {
+			} else if (sound == "wave") {
 				sourcePlayerSFX.audio.clip = playerBlue[20];
 			} else {
 			}
-		} else if (r == (Room.blackRoom)) {
-			var t = sound;
-			if (RuntimeServices.EqualityOperator(t, "walk1")) {
+		} else if (currRoom == Room.blackRoom) {
+			if (sound == "walk1") {
 				sourcePlayerSFX.audio.clip = playerBlack[0];
-			} else if (RuntimeServices.EqualityOperator(t, "walk2")) {
+			} else if (sound == "walk2") {
 				sourcePlayerSFX.audio.clip = playerBlack[1];
-			} else if (RuntimeServices.EqualityOperator(t, "walk3")) {
+			} else if (sound == "walk3") {
 				sourcePlayerSFX.audio.clip = playerBlack[2];
-			} else if (RuntimeServices.EqualityOperator(t, "big1")) {
+			} else if (sound == "big1") {
 				sourcePlayerSFX.audio.clip = playerBlack[3];
-			} else if (RuntimeServices.EqualityOperator(t, "big2")) {
+			} else if (sound == "big2") {
 				sourcePlayerSFX.audio.clip = playerBlack[4];
-			} else if (RuntimeServices.EqualityOperator(t, "big3")) {
+			} else if (sound == "big3") {
 				sourcePlayerSFX.audio.clip = playerBlack[5];
-			} else if (RuntimeServices.EqualityOperator(t, "punch1")) {
+			} else if (sound == "punch1") {
 				sourcePlayerSFX.audio.clip = playerBlack[6];
-			} else if (RuntimeServices.EqualityOperator(t, "punch2")) {
+			} else if (sound == "punch2") {
 				sourcePlayerSFX.audio.clip = playerBlack[7];
-			} else if (RuntimeServices.EqualityOperator(t, "punch3")) {
+			} else if (sound == "punch3") {
 				sourcePlayerSFX.audio.clip = playerBlack[8];
-			} else if (RuntimeServices.EqualityOperator(t, "dead1")) {
+			} else if (sound == "dead1") {
 				sourcePlayerSFX.audio.clip = playerBlack[9];
-			} else if (RuntimeServices.EqualityOperator(t, "dead2")) {
+			} else if (sound == "dead2") {
 				sourcePlayerSFX.audio.clip = playerBlack[10];
-			} else if (RuntimeServices.EqualityOperator(t, "crit1")) {
+			} else if (sound == "crit1") {
 				sourcePlayerSFX.audio.clip = playerBlack[11];
-			} else if (RuntimeServices.EqualityOperator(t, "crit2")) {
+			} else if (sound == "crit2") {
 				sourcePlayerSFX.audio.clip = playerBlack[12];
-			} else if (RuntimeServices.EqualityOperator(t, "minor1")) {
+			} else if (sound == "minor1") {
 				sourcePlayerSFX.audio.clip = playerBlack[13];
-			} else if (RuntimeServices.EqualityOperator(t, "minor2")) {
+			} else if (sound == "minor2") {
 				sourcePlayerSFX.audio.clip = playerBlack[14];
-			} else if (RuntimeServices.EqualityOperator(t, "minor3")) {
+			} else if (sound == "minor3") {
 				sourcePlayerSFX.audio.clip = playerBlack[15];
-			} else if (RuntimeServices.EqualityOperator(t, "projectile")) {
+			} else if (sound == "projectile") {
 				sourcePlayerSFX.audio.clip = playerBlack[16];
-			} else if (RuntimeServices.EqualityOperator(t, "wave")) {
+			} else if (sound == "wave") {
 				sourcePlayerSFX.audio.clip = playerBlack[17];
 			} else {
 			}
@@ -476,7 +457,7 @@ public class AudioController : MonoBehaviour
 	/// print the collider name on every entry.
 	/// </summary>
 	public IEnumerator OnTriggerEnter2D (Collider2D t){
-		Debug.Log((t.name + "Audio"));
+		Debug.Log(t.name + "Audio");
 		Debug.Log("Audio");
 		var x = t.name;
 		// Each trigger comes in pairs. Entering it sets the destination room and restarts the
